@@ -1,0 +1,18 @@
+using Game.Logic;
+using Game.Logic.Managers;
+using GoogleMobileAds.Api;
+using UnityEngine.Advertisements;
+using UnityEngine.Monetization;
+
+namespace Game.Shop
+{
+    /// <summary>
+    /// Ios is 0, so it is the default value.
+    /// </summary>
+    public enum ShopManagerId
+    {
+        Ios,
+        Pc,
+        Google
+    }
+}
