@@ -75,9 +75,8 @@ public class AvatarShopDialog : MonoBehaviour
 		{
 			if (a < avatarCount) 
 			{
-				// Paid items (Price > 0) are listed in this first pass. Unlocked ones (Price < 0)
-				// come in the second pass, so paid cards always sit before unlocked ones. Items
-				// with Price 0 get no card in either pass.
+				// Paid items (Price > 0) are listed in this first pass. Unlocked ones (Price <= 0)
+				// come in the second pass, so paid cards always sit before unlocked ones.
 				if (itemDatabase.Avatars [a].Price > 0) 
 				{
 					CreateAvatarShopCard (itemDatabase.Avatars [a]);
@@ -106,7 +105,7 @@ public class AvatarShopDialog : MonoBehaviour
 		{
 			if (a < avatarCount) 
 			{
-				if (itemDatabase.Avatars [a].Price < 0)
+				if (itemDatabase.Avatars [a].Price <= 0)
 				{
 					CreateAvatarShopCard (itemDatabase.Avatars [a]);
 					totalItemsLoaded++;
@@ -115,7 +114,7 @@ public class AvatarShopDialog : MonoBehaviour
 
 			if (f < frameCount) 
 			{
-				if (itemDatabase.Frames [f].Price < 0) 
+				if (itemDatabase.Frames [f].Price <= 0) 
 				{
 					CreateFrameShopCard (itemDatabase.Frames[f]);
 					totalItemsLoaded++;

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using Base.Assets;
-using Base.Logic.Core;
 using Base.Utils;
-using Core.Logic.Data.Other;
 using Game.Io.Custom;
 using Game.Logic.Managers;
 using Game.Logic.World;

@@ -1,14 +1,5 @@
 using Game.Logic.Configuration;
-using Game.Logic.Entities.Buildings;
-using Game.Logic.Localization;
 using Game.Logic.Managers;
-using Game.Presentation.Pools;
-using Game.Logic.Session;
-using Game.Presentation.Presenters;
-using Game.Presentation.Statistics;
 using Game.Presentation.UI.Dialogs;
-using Ralvevo.ValueSpace;
 using UnityEngine;
-using UnityEngine.EventSystems;
 using UnityEngine.UI;
-using PlayerCommandPointsChange = Game.Logic.Entities.PlayerVictoryPoints.VictoryPointsChange;

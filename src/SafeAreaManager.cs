@@ -1,10 +1,4 @@
 using Base.Math;
-using Engine.Events;
 using Game.Io;
 using Game.Logic.Entities;
-using Game.Logic.Managers.Defense;
-using Game.Logic.Session;
-using Game.Presentation.Statistics;
-using Ralvevo.ValueSpace;
 using UnityEngine;
-using EpForceMultimap = Ralvevo.Collections.Multimap<Game.Logic.Entities.UnitEntity, Game.Logic.Managers.Defense.BuildingPlacementDesc>;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Base.Io.Assets;
-using Base.Logic.Commands;
 
 namespace Base.Assets
 {

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using Base.Io;
-using Base.Logic;
 
 
 

@@ -1,9 +1,6 @@
 using Base.Math;
 using UnityEngine;
 using Game.Logic.Entities;
-using Game.Integration;
-using FixMath.NET;
-using Ralvevo.Collections;
 
 namespace Game.Logic
 {

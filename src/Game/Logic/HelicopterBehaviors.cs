@@ -1,4 +1,3 @@
-using Game.Base;
 using Game.Io;
 using Game.Logic.Controllers;
 using Game.Logic.Managers;
@@ -259,10 +258,7 @@ namespace Game.Logic
             _tmp = _forward;
             _tmp.y = 0.0f;
             _newForward = Vector3.RotateTowards(_tmp, _newForward, _maxPitch / 53.7f, 0.0f);
-            // Adds the lerp result to _forward rather than assigning it, so the vector grows to
-            // roughly twice its length here; the next update renormalizes _forward before using
-            // it.
-            _forward += Vector3.Lerp(_forward, _newForward, 0.05f);
+            _forward = Vector3.Lerp(_forward, _newForward, 0.05f);
             _forward = rot * _forward;
 
             // Bank angle scales with how much of this frame's turn budget is used; a full-rate

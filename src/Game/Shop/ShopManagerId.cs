@@ -1,8 +1,6 @@
 using Game.Logic;
 using Game.Logic.Managers;
 using GoogleMobileAds.Api;
-using UnityEngine.Advertisements;
-using UnityEngine.Monetization;
 
 namespace Game.Shop
 {

@@ -1,6 +1,4 @@
 using UnityEngine;
-using UnityEngine.Purchasing;
-using UnityEngine.Purchasing.Security;
 
 namespace GoogleMobileAds.Api
 {

@@ -1,6 +1,6 @@
 namespace Game.Io.Shop
 {
-    public class CustomShopItem : ShopItem, System.ICloneable, GardaVel.ILoadSave
+    public class CustomShopItem : ShopItem, System.ICloneable, IoMonkey.ILoadSave
     {
         public Commodities Cost = new Commodities();
 

@@ -228,10 +228,7 @@ namespace Game.Io.Weather
 				{
 					System.Collections.Generic.KeyValuePair<EntityType, EntityWeatherBuff> current = enumerator.Current;
 					EntityWeatherBuff entityWeatherBuff = ((current.Value != null) ? ((EntityWeatherBuff)current.Value.Clone()) : null);
-					// A null value survives as null in the clone, and then reading its EntityId
-					// throws. The key comes from the clone's EntityId rather than the source key,
-					// so a value whose EntityId differs from its key is re-keyed here.
-					weatherDatabase.NightBuffs.Add(entityWeatherBuff.EntityId, entityWeatherBuff);
+					weatherDatabase.NightBuffs.Add(current.Key, entityWeatherBuff);
 				}
 			}
 			return weatherDatabase;

@@ -1,8 +1,6 @@
 using Game.Io.Events;
 using Game.Logic.Entities;
-using Game.Logic.Entities.Controllers.Events;
 using Game.Logic.Managers;
-using Game.Logic.Map;
 using UnityEngine;
 
 namespace Game.Logic.Controllers

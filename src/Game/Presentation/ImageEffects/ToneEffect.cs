@@ -2,7 +2,6 @@ namespace Game.Presentation.ImageEffects
 {
     using UnityEngine;
     using UnityStandardAssets.ImageEffects;
-    using Services.Tween; 
 
     [ExecuteInEditMode]
     [RequireComponent(typeof(Camera))]
@@ -103,11 +102,11 @@ namespace Game.Presentation.ImageEffects
 
             if (OverrideTimeOfDayVisuals == false)
                 TimeOfDay = TimeOfDay01;
-            _sundownInfluence = Sundown_TimeOfInfluence.Evaluate(TimeOfDay01);
+            _sundownInfluence = Sundown_TimeOfInfluence.Evaluate(TimeOfDay);
             // The night weight is also exposed through a static field so other scripts can read it
             // without a reference to this component.
-            NightInfluence = _nightInfluence = Night_TimeOfInfluence.Evaluate(TimeOfDay01);
-            _sunriseInfluence = Sunrise_TimeOfInfluence.Evaluate(TimeOfDay01);
+            NightInfluence = _nightInfluence = Night_TimeOfInfluence.Evaluate(TimeOfDay);
+            _sunriseInfluence = Sunrise_TimeOfInfluence.Evaluate(TimeOfDay);
 
             // The three curves are summed unclamped. Daytime takes whatever weight is left, so if
             // the curves add up to more than 1 the day weight becomes negative.

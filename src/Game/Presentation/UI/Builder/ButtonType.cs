@@ -1,4 +1,3 @@
-using Game.Io.PurchaseCatalogs;
 using Game.Logic.Managers;
 
 namespace Game.Presentation.UI.Builder

@@ -1,10 +1,7 @@
-using Game.Presentation.UI.LoadingDialogCards;
-using Game.Presentation.UI.Resolution;
 using UnityEngine;
 using UnityEngine.UI;
 using Game.Logic.Managers;
 
-using Game.Io.PurchaseCatalogs;
 
 namespace Game.Presentation.UI.Dialogs
 {

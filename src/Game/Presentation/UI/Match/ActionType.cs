@@ -3,9 +3,6 @@ using Game.Io.Projectiles;
 using Game.Logic.Configuration;
 using Game.Logic.Controllers;
 using Game.Logic.Managers;
-using Game.Logic.WeaponsAndArmor;
-using Ralvevo.Collections;
-using Ralvevo.ValueSpace;
 using UnityEngine;
 
 namespace Game.Presentation.UI.Match

@@ -1,0 +1,6 @@
+namespace Base.Io.Assets
+{
+    public class AssetDepot
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Game.Io.Events
+{
+    public class Event
+    {
+    }
+}

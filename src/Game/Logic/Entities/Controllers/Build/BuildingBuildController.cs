@@ -1,0 +1,6 @@
+namespace Game.Logic.Entities.Controllers.Build
+{
+    public class BuildingBuildController
+    {
+    }
+}

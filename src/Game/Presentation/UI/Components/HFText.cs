@@ -1,0 +1,8 @@
+using UnityEngine.UI;
+
+namespace Game.Presentation.UI.Components
+{
+    public class HFText : Text
+    {
+    }
+}
