@@ -36,6 +36,7 @@ namespace Example
             Console.WriteLine("-- Tap 'Choose' on avatar_engineer");
             Press(shop.AvatarCardsContainer, "avatar_engineer");
             PrintCards(shop);
+            PrintServer();
             Console.WriteLine("-- Tap the active avatar_engineer and the locked avatar_medic: nothing changes");
             Press(shop.AvatarCardsContainer, "avatar_engineer");
             Press(shop.AvatarCardsContainer, "avatar_medic");
