@@ -34,12 +34,12 @@ namespace Example
             PrintCards(shop);
 
             Console.WriteLine("-- Tap 'Choose' on avatar_engineer");
-            Press(shop.AvatarCardsContainer, "avatar_engineer");
+            Scenes.PressCard(shop.AvatarCardsContainer, "avatar_engineer");
             PrintCards(shop);
             PrintServer();
             Console.WriteLine("-- Tap the active avatar_engineer and the locked avatar_medic: nothing changes");
-            Press(shop.AvatarCardsContainer, "avatar_engineer");
-            Press(shop.AvatarCardsContainer, "avatar_medic");
+            Scenes.PressCard(shop.AvatarCardsContainer, "avatar_engineer");
+            Scenes.PressCard(shop.AvatarCardsContainer, "avatar_medic");
             PrintServer();
 
             Console.WriteLine();
@@ -57,21 +57,21 @@ namespace Example
             PrintDontShowAgain(dontShow);
             Console.WriteLine("-- Tick the box and confirm");
             dontShow.DontShowAgainToggle.isOn = true;
-            ButtonOf(dontShow.ConfirmBtnText).Press();
+            Scenes.PressButton(dontShow.gameObject, "ConfirmButton");
             dontShow.Initialize("SELL_BUILDING_TITLE", "SELL_BUILDING_MESSAGE");
             dontShow.Show();
             PrintDontShowAgain(dontShow);
             Console.WriteLine("-- Cancel");
-            ButtonOf(dontShow.CancelBtnText).Press();
+            Scenes.PressButton(dontShow.gameObject, "CancelButton");
 
             Console.WriteLine("-- Priority: the buy dialog is open, then the don't show again dialog");
-            Press(shop.AvatarCardsContainer, "avatar_tanker");
+            Scenes.PressCard(shop.AvatarCardsContainer, "avatar_tanker");
             BuyCustomItemDialog buyDialog = (BuyCustomItemDialog)game.DialogManager.GetDialogFromPath(DialogsNames.BUILDER_DIALOGS_PATH, DialogsNames.BUY_CUSTOM_ITEM_DIALOG);
             Console.WriteLine("   buy dialog shown: " + buyDialog.gameObject.activeSelf);
             dontShow.Initialize("SELL_BUILDING_TITLE", "SELL_BUILDING_MESSAGE");
             dontShow.Show();
             Console.WriteLine("   don't show again shown: " + dontShow.gameObject.activeSelf + ", buy dialog shown: " + buyDialog.gameObject.activeSelf);
-            ButtonOf(dontShow.ConfirmBtnText).Press();
+            Scenes.PressButton(dontShow.gameObject, "ConfirmButton");
             Console.WriteLine("   don't show again shown: " + dontShow.gameObject.activeSelf + ", buy dialog shown: " + buyDialog.gameObject.activeSelf);
             buyDialog.OnBackButtonPressed();
 
@@ -173,45 +173,16 @@ namespace Example
         private static void Buy(AvatarShopDialog shop, GameObject container, string itemName)
         {
             Console.WriteLine("-- Tap " + itemName);
-            Press(container, itemName);
+            Scenes.PressCard(container, itemName);
             BuyCustomItemDialog dialog = (BuyCustomItemDialog)GameManager.Get().DialogManager.GetDialogFromPath(DialogsNames.BUILDER_DIALOGS_PATH, DialogsNames.BUY_CUSTOM_ITEM_DIALOG);
             Console.WriteLine("   dialog '" + dialog.TitleText.text + "': " + dialog.DescriptionText.text + " [" + dialog.CustomItemImage.sprite + "]");
             Console.WriteLine("-- Confirm");
-            ButtonOf(dialog.TitleText, "ConfirmButton").Press();
+            Scenes.PressButton(dialog.gameObject, "ConfirmButton");
             UserProfile profile = GameManager.Get().UserProfile;
             Console.WriteLine("   command points " + profile.Commodities[CommodityType.CommandPoint] + ", avatars owned [" + string.Join(", ", profile.PurchasedAvatarIds)
                 + "], frames owned [" + string.Join(", ", profile.PurchasedFrameIds) + "]");
             PrintCards(shop);
             PrintServer();
-        }
-
-        private static void Press(GameObject container, string cardName)
-        {
-            for (int i = 0; i < container.transform.childCount; i++)
-            {
-                if (container.transform.GetChild(i).gameObject.name == cardName)
-                {
-                    container.transform.GetChild(i).GetComponent<AvatarShopCard>().GetButton()._mButton.Press();
-                }
-            }
-        }
-
-        private static UnityEngine.UI.Button ButtonOf(HFText label)
-        {
-            return label.GetComponent<UnityEngine.UI.Button>();
-        }
-
-        private static UnityEngine.UI.Button ButtonOf(UnityEngine.UI.Text dialogPart, string buttonName)
-        {
-            Transform dialog = dialogPart.transform.parent;
-            for (int i = 0; i < dialog.childCount; i++)
-            {
-                if (dialog.GetChild(i).gameObject.name == buttonName)
-                {
-                    return dialog.GetChild(i).GetComponent<UnityEngine.UI.Button>();
-                }
-            }
-            return null;
         }
 
         private static void PrintCards(AvatarShopDialog shop)
@@ -222,7 +193,7 @@ namespace Example
                 {
                     CustomItemShopButton button = container.transform.GetChild(i).GetComponent<AvatarShopCard>().GetButton();
                     Console.WriteLine(string.Format("   {0,-12} {1,-16} {2,-9} {3,-6} {4}", container.name, container.transform.GetChild(i).gameObject.name,
-                        button.CurrencyAmountTextOverlay.text, ColorName(button.CurrencyAmountTextOverlay.color), button._mButton.interactable ? "tappable" : "not tappable"));
+                        button.CurrencyAmountTextOverlay.text, Scenes.ColorName(button.CurrencyAmountTextOverlay.color), button._mButton.interactable ? "tappable" : "not tappable"));
                 }
             }
         }
@@ -246,17 +217,5 @@ namespace Example
                 panel.DefensesWonCaption.text, panel.DefensWonText.text));
         }
 
-        private static string ColorName(Color color)
-        {
-            Dictionary<string, Color> names = new Dictionary<string, Color> { { "white", Color.white }, { "red", Color.red }, { "gray", Color.gray } };
-            foreach (KeyValuePair<string, Color> name in names)
-            {
-                if (name.Value.Equals(color))
-                {
-                    return name.Key;
-                }
-            }
-            return color.ToString();
-        }
     }
 }

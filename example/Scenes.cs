@@ -120,6 +120,40 @@ namespace Example
             return tone;
         }
 
+        /// <summary>
+        /// A player's tap on the button of the card with that name.
+        /// </summary>
+        public static void PressCard(GameObject container, string cardName)
+        {
+            FindChild(container, cardName).GetComponent<AvatarShopCard>().GetButton()._mButton.Press();
+        }
+
+        /// <summary>
+        /// A player's tap on the button child with that name.
+        /// </summary>
+        public static void PressButton(GameObject root, string buttonName)
+        {
+            FindChild(root, buttonName).GetComponent<Button>().Press();
+        }
+
+        public static GameObject FindChild(GameObject root, string name)
+        {
+            for (int i = 0; i < root.transform.childCount; i++)
+            {
+                if (root.transform.GetChild(i).gameObject.name == name)
+                {
+                    return root.transform.GetChild(i).gameObject;
+                }
+            }
+
+            return null;
+        }
+
+        public static string ColorName(Color color)
+        {
+            return color.Equals(Color.red) ? "red" : color.Equals(Color.gray) ? "gray" : color.Equals(Color.white) ? "white" : color.ToString();
+        }
+
         private static void RegisterPrefabs()
         {
             GameObject card = new GameObject("AvatarShopCard");

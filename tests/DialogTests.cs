@@ -22,9 +22,9 @@ namespace Tests
             Assert.True(dialog.gameObject.activeSelf);
 
             dialog.DontShowAgainToggle.isOn = true;
-            ShopTests.FindButton(dialog.gameObject, "ConfirmButton").Press();
+            Scenes.PressButton(dialog.gameObject, "ConfirmButton");
             OpenDontShowAgain("SELL_BUILDING_TITLE", "SELL_BUILDING_MESSAGE");
-            ShopTests.FindButton(dialog.gameObject, "CancelButton").Press();
+            Scenes.PressButton(dialog.gameObject, "CancelButton");
 
             Assert.Equal(new[] { "True True", "False False" }, _closes);
             Assert.False(dialog.gameObject.activeSelf);
@@ -36,7 +36,7 @@ namespace Tests
             DontShowAgainDialog dialog = OpenDontShowAgain("SELL_BUILDING_TITLE", "SELL_BUILDING_MESSAGE");
             Assert.Equal(new[] { "Cancel", "OK", "Don't show again" }, new[] { dialog.CancelBtnText.text, dialog.ConfirmBtnText.text, dialog.DontShowAgainText.text });
             dialog.DontShowAgainToggle.isOn = true;
-            ShopTests.FindButton(dialog.gameObject, "ConfirmButton").Press();
+            Scenes.PressButton(dialog.gameObject, "ConfirmButton");
 
             DontShowAgainDialog reused = OpenDontShowAgain("SELL_BUILDING_TITLE", "SELL_BUILDING_MESSAGE", "LATER", "SURE", "NEVER");
 
@@ -57,7 +57,7 @@ namespace Tests
             Assert.True(dialog.gameObject.activeSelf);
             Assert.False(buy.gameObject.activeSelf);
 
-            ShopTests.FindButton(dialog.gameObject, "CancelButton").Press();
+            Scenes.PressButton(dialog.gameObject, "CancelButton");
             Assert.False(dialog.gameObject.activeSelf);
             Assert.True(buy.gameObject.activeSelf);
         }

@@ -49,10 +49,10 @@ namespace Tests
             _game.UserProfile.PurchasedFrameIds.Add(102);
             AvatarShopDialog shop = Scenes.OpenShop();
 
-            Press(shop.AvatarCardsContainer, "avatar_recruit");
-            Press(shop.AvatarCardsContainer, "avatar_medic");
-            Press(shop.AvatarCardsContainer, "avatar_engineer");
-            Press(shop.FrameCardsContainer, "frame_silver");
+            Scenes.PressCard(shop.AvatarCardsContainer, "avatar_recruit");
+            Scenes.PressCard(shop.AvatarCardsContainer, "avatar_medic");
+            Scenes.PressCard(shop.AvatarCardsContainer, "avatar_engineer");
+            Scenes.PressCard(shop.FrameCardsContainer, "frame_silver");
 
             Assert.Equal(new[] { "ActivateAvatar(6)", "ActivateAvatarFrame(102)" }, Server.Received.ConvertAll(message => message.ToString()));
             Assert.Equal(new[] { "avatar 6", "frame 102" }, _changes);
@@ -83,7 +83,7 @@ namespace Tests
         {
             AvatarShopDialog shop = Scenes.OpenShop();
 
-            Press(shop.AvatarCardsContainer, "avatar_pilot");
+            Scenes.PressCard(shop.AvatarCardsContainer, "avatar_pilot");
 
             BuyCustomItemDialog dialog = BuyDialog();
             Assert.True(dialog.gameObject.activeSelf);
@@ -100,9 +100,9 @@ namespace Tests
         public void ConfirmingABuyTakesThePriceOwnsTheItemTellsTheServerAndActivatesIt()
         {
             AvatarShopDialog shop = Scenes.OpenShop();
-            Press(shop.AvatarCardsContainer, "avatar_pilot");
+            Scenes.PressCard(shop.AvatarCardsContainer, "avatar_pilot");
 
-            FindButton(BuyDialog().gameObject, "ConfirmButton").Press();
+            Scenes.PressButton(BuyDialog().gameObject, "ConfirmButton");
 
             Assert.False(BuyDialog().gameObject.activeSelf);
             Assert.Equal(3500, _game.UserProfile.Commodities[CommodityType.CommandPoint]);
@@ -117,9 +117,9 @@ namespace Tests
         public void WithoutEnoughCommandPointsNothingIsBought()
         {
             AvatarShopDialog shop = Scenes.OpenShop();
-            Press(shop.AvatarCardsContainer, "avatar_general");
+            Scenes.PressCard(shop.AvatarCardsContainer, "avatar_general");
 
-            FindButton(BuyDialog().gameObject, "ConfirmButton").Press();
+            Scenes.PressButton(BuyDialog().gameObject, "ConfirmButton");
 
             Assert.Equal(5000, _game.UserProfile.Commodities.CommandPoint);
             Assert.Equal(new[] { 6 }, _game.UserProfile.PurchasedAvatarIds);
@@ -133,39 +133,16 @@ namespace Tests
         {
             AvatarShopDialog shop = Scenes.OpenShop();
 
-            Press(shop.FrameCardsContainer, "frame_silver");
+            Scenes.PressCard(shop.FrameCardsContainer, "frame_silver");
 
             Assert.Equal("Buy frame", BuyDialog().TitleText.text);
             Assert.Equal("Buy this frame for command points?", BuyDialog().DescriptionText.text);
             Assert.Equal("frame_silver", BuyDialog().CustomItemImage.sprite.name);
         }
 
-        internal static UnityEngine.UI.Button FindButton(GameObject root, string name)
-        {
-            return FindChild(root, name).GetComponent<UnityEngine.UI.Button>();
-        }
-
-        private static GameObject FindChild(GameObject root, string name)
-        {
-            for (int i = 0; i < root.transform.childCount; i++)
-            {
-                if (root.transform.GetChild(i).gameObject.name == name)
-                {
-                    return root.transform.GetChild(i).gameObject;
-                }
-            }
-
-            return null;
-        }
-
         private static BuyCustomItemDialog BuyDialog()
         {
             return (BuyCustomItemDialog)GameManager.Get().DialogManager.GetDialogFromPath(DialogsNames.BUILDER_DIALOGS_PATH, DialogsNames.BUY_CUSTOM_ITEM_DIALOG);
-        }
-
-        private static void Press(GameObject container, string cardName)
-        {
-            FindChild(container, cardName).GetComponent<AvatarShopCard>().GetButton()._mButton.Press();
         }
 
         private static List<string> Cards(GameObject container)
@@ -174,9 +151,7 @@ namespace Tests
             for (int i = 0; i < container.transform.childCount; i++)
             {
                 CustomItemShopButton button = container.transform.GetChild(i).GetComponent<AvatarShopCard>().GetButton();
-                Color color = button.CurrencyAmountTextOverlay.color;
-                string colorName = color.Equals(Color.red) ? "red" : color.Equals(Color.gray) ? "gray" : color.Equals(Color.white) ? "white" : color.ToString();
-                cards.Add(container.transform.GetChild(i).gameObject.name + " " + button.CurrencyAmountTextOverlay.text + " " + colorName + " "
+                cards.Add(container.transform.GetChild(i).gameObject.name + " " + button.CurrencyAmountTextOverlay.text + " " + Scenes.ColorName(button.CurrencyAmountTextOverlay.color) + " "
                     + (button._mButton.interactable ? "tappable" : "locked"));
             }
 
