@@ -205,14 +205,19 @@ namespace Game.Logic
                 _force += Arrive(_target) * _weights[(int)SteeringBehaviorType.Arrive];
             }
 
-            if (IsBehaviorEnabled(SteeringBehaviorType.Separation))
+            if (IsBehaviorEnabled(SteeringBehaviorType.Separation) || IsBehaviorEnabled(SteeringBehaviorType.Cohesion))
             {
-                _force += Separation() * _weights[(int)SteeringBehaviorType.Separation];
-            }
+                List<UnitController> neighbours = FindNeighbours();
 
-            if (IsBehaviorEnabled(SteeringBehaviorType.Cohesion))
-            {
-                _force += Cohesion() * _weights[(int)SteeringBehaviorType.Cohesion];
+                if (IsBehaviorEnabled(SteeringBehaviorType.Separation))
+                {
+                    _force += Separation(neighbours) * _weights[(int)SteeringBehaviorType.Separation];
+                }
+
+                if (IsBehaviorEnabled(SteeringBehaviorType.Cohesion))
+                {
+                    _force += Cohesion(neighbours) * _weights[(int)SteeringBehaviorType.Cohesion];
+                }
             }
         }
 
@@ -227,11 +232,11 @@ namespace Game.Logic
         /// <summary>
         /// Away from each neighbour, stronger the nearer it is.
         /// </summary>
-        private Vector3 Separation()
+        private Vector3 Separation(List<UnitController> neighbours)
         {
             Vector3 force = Vector3.zero;
             float range = NeighbourRadii * _controller.Radius;
-            foreach (UnitController neighbour in FindNeighbours())
+            foreach (UnitController neighbour in neighbours)
             {
                 Vector3 away = _position2D - Flat(neighbour.Entity.WorldPosition);
                 force += away.normalized * (Speed * _acceleration * (1.0f - away.magnitude / range));
@@ -243,9 +248,8 @@ namespace Game.Logic
         /// <summary>
         /// Toward the centre of the neighbours.
         /// </summary>
-        private Vector3 Cohesion()
+        private Vector3 Cohesion(List<UnitController> neighbours)
         {
-            List<UnitController> neighbours = FindNeighbours();
             if (neighbours.Count == 0)
             {
                 return Vector3.zero;

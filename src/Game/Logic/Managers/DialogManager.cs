@@ -22,12 +22,13 @@ namespace Game.Logic.Managers
 
         public BaseStandartDialog GetDialogFromPath(string path, string name)
         {
+            string prefabPath = path + name;
             BaseStandartDialog dialog;
-            if (!_dialogs.TryGetValue(path + name, out dialog))
+            if (!_dialogs.TryGetValue(prefabPath, out dialog))
             {
-                dialog = FileManager.Instance.InstantiatePrefab(path + name, _parent).GetComponent<BaseStandartDialog>();
+                dialog = FileManager.Instance.InstantiatePrefab(prefabPath, _parent).GetComponent<BaseStandartDialog>();
                 dialog.gameObject.SetActive(false);
-                _dialogs.Add(path + name, dialog);
+                _dialogs.Add(prefabPath, dialog);
             }
 
             return dialog;
