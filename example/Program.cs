@@ -118,12 +118,12 @@ namespace Example
             helicopter.MoveTo(new Vector3(90.0f, 0.0f, 30.0f), Time.time + 10.0f);
             Fly(12, helicopter);
 
-            Console.WriteLine("-- Replay: to (30, 0, 20), arriving 6 seconds from now");
+            Console.WriteLine("-- Replay: to (35, 0, 25), arriving 4 seconds from now, too far for speed 6");
             GameManager.Get().BattleMode = BattleMode.Replay;
             UnitController replay = Scenes.CreateHelicopter("Replay", new Vector3(5.0f, 0.0f, 5.0f));
-            float arrival = Time.time + 6.0f;
-            replay.MoveTo(new Vector3(30.0f, 0.0f, 20.0f), arrival);
-            Fly(8, replay);
+            float arrival = Time.time + 4.0f;
+            replay.MoveTo(new Vector3(35.0f, 0.0f, 25.0f), arrival);
+            Fly(6, replay);
         }
 
         private static void Fly(int seconds, params UnitController[] units)

@@ -30,9 +30,9 @@ namespace Tests
         {
             _game.BattleMode = BattleMode.Replay;
             UnitController helicopter = Scenes.CreateHelicopter("Replay", new Vector3(5.0f, 0.0f, 5.0f));
-            float arrival = Time.time + 6.0f;
+            float arrival = Time.time + 4.0f;
 
-            helicopter.MoveTo(new Vector3(30.0f, 0.0f, 20.0f), arrival);
+            helicopter.MoveTo(new Vector3(35.0f, 0.0f, 25.0f), arrival);
             while (Time.time + Scenes.FrameTime < arrival)
             {
                 Scenes.RunFrames(1);
@@ -42,7 +42,7 @@ namespace Tests
 
             Assert.True(helicopter.Steering.OnPosition);
             Assert.True(helicopter.Steering.IsBehaviorEnabled(SteeringBehaviorType.Brake));
-            Assert.InRange(GroundDistance(helicopter.transform.position, new Vector3(30.0f, 0.0f, 20.0f)), 0.0f, 1.0f);
+            Assert.InRange(GroundDistance(helicopter.transform.position, new Vector3(35.0f, 0.0f, 25.0f)), 0.0f, 1.0f);
         }
 
         [Fact]

@@ -115,12 +115,6 @@ namespace Game.Logic
                 _decelerationDistance = 0.1f;
             }
 
-            CalculateSteeringForce();
-
-            _newPosition = _entity.WorldPosition;
-            Vector3 steeringForce = Force;
-            Vector3 velocity = _velocity + steeringForce / Mass * _deltaTime;
-
             float distanceToTarget = ComputeDistanceToTarget();
             float timeDif = _timer - _battleTime;
             float tempSpeed = Speed;
@@ -137,6 +131,12 @@ namespace Game.Logic
                 // e.g. 20 units with 4 s left gives Speed 5 for this step only.
                 Speed = distanceToTarget / timeDif;
             }            
+
+            CalculateSteeringForce();
+
+            _newPosition = _entity.WorldPosition;
+            Vector3 steeringForce = Force;
+            Vector3 velocity = _velocity + steeringForce / Mass * _deltaTime;
 
             if (!_controller.InAttackPosition)
             {
