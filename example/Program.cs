@@ -66,7 +66,7 @@ namespace Example
 
             Console.WriteLine("-- Priority: the buy dialog is open, then the don't show again dialog");
             Scenes.PressCard(shop.AvatarCardsContainer, "avatar_tanker");
-            BuyCustomItemDialog buyDialog = (BuyCustomItemDialog)game.DialogManager.GetDialogFromPath(DialogsNames.BUILDER_DIALOGS_PATH, DialogsNames.BUY_CUSTOM_ITEM_DIALOG);
+            BuyCustomItemDialog buyDialog = Scenes.BuyDialog();
             Console.WriteLine("   buy dialog shown: " + buyDialog.gameObject.activeSelf);
             dontShow.Initialize("SELL_BUILDING_TITLE", "SELL_BUILDING_MESSAGE");
             dontShow.Show();
@@ -174,7 +174,7 @@ namespace Example
         {
             Console.WriteLine("-- Tap " + itemName);
             Scenes.PressCard(container, itemName);
-            BuyCustomItemDialog dialog = (BuyCustomItemDialog)GameManager.Get().DialogManager.GetDialogFromPath(DialogsNames.BUILDER_DIALOGS_PATH, DialogsNames.BUY_CUSTOM_ITEM_DIALOG);
+            BuyCustomItemDialog dialog = Scenes.BuyDialog();
             Console.WriteLine("   dialog '" + dialog.TitleText.text + "': " + dialog.DescriptionText.text + " [" + dialog.CustomItemImage.sprite + "]");
             Console.WriteLine("-- Confirm");
             Scenes.PressButton(dialog.gameObject, "ConfirmButton");

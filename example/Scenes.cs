@@ -149,6 +149,14 @@ namespace Example
             return null;
         }
 
+        /// <summary>
+        /// The buy dialog, as the shop asks the DialogManager for it.
+        /// </summary>
+        public static BuyCustomItemDialog BuyDialog()
+        {
+            return (BuyCustomItemDialog)GameManager.Get().DialogManager.GetDialogFromPath(DialogsNames.BUILDER_DIALOGS_PATH, DialogsNames.BUY_CUSTOM_ITEM_DIALOG);
+        }
+
         public static string ColorName(Color color)
         {
             return color.Equals(Color.red) ? "red" : color.Equals(Color.gray) ? "gray" : color.Equals(Color.white) ? "white" : color.ToString();

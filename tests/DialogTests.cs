@@ -48,7 +48,7 @@ namespace Tests
         [Fact]
         public void TheMostUrgentOpenDialogIsShownAndTheOtherWaitsHidden()
         {
-            BuyCustomItemDialog buy = (BuyCustomItemDialog)_game.DialogManager.GetDialogFromPath(DialogsNames.BUILDER_DIALOGS_PATH, DialogsNames.BUY_CUSTOM_ITEM_DIALOG);
+            BuyCustomItemDialog buy = Scenes.BuyDialog();
             buy.Initialize(CustomItemType.Avatar, _game.WorldManager.World.CustomDatabase.Avatars[1]);
             buy.Show();
             Assert.True(buy.gameObject.activeSelf);

@@ -85,7 +85,7 @@ namespace Tests
 
             Scenes.PressCard(shop.AvatarCardsContainer, "avatar_pilot");
 
-            BuyCustomItemDialog dialog = BuyDialog();
+            BuyCustomItemDialog dialog = Scenes.BuyDialog();
             Assert.True(dialog.gameObject.activeSelf);
             Assert.Equal("Buy avatar", dialog.TitleText.text);
             Assert.Equal("Buy this avatar for command points?", dialog.DescriptionText.text);
@@ -102,9 +102,9 @@ namespace Tests
             AvatarShopDialog shop = Scenes.OpenShop();
             Scenes.PressCard(shop.AvatarCardsContainer, "avatar_pilot");
 
-            Scenes.PressButton(BuyDialog().gameObject, "ConfirmButton");
+            Scenes.PressButton(Scenes.BuyDialog().gameObject, "ConfirmButton");
 
-            Assert.False(BuyDialog().gameObject.activeSelf);
+            Assert.False(Scenes.BuyDialog().gameObject.activeSelf);
             Assert.Equal(3500, _game.UserProfile.Commodities[CommodityType.CommandPoint]);
             Assert.Equal(new[] { 6, 2 }, _game.UserProfile.PurchasedAvatarIds);
             Assert.Equal("BuyCustomItem(Avatar, 2)", Assert.Single(Server.Received).ToString());
@@ -119,7 +119,7 @@ namespace Tests
             AvatarShopDialog shop = Scenes.OpenShop();
             Scenes.PressCard(shop.AvatarCardsContainer, "avatar_general");
 
-            Scenes.PressButton(BuyDialog().gameObject, "ConfirmButton");
+            Scenes.PressButton(Scenes.BuyDialog().gameObject, "ConfirmButton");
 
             Assert.Equal(5000, _game.UserProfile.Commodities.CommandPoint);
             Assert.Equal(new[] { 6 }, _game.UserProfile.PurchasedAvatarIds);
@@ -135,14 +135,9 @@ namespace Tests
 
             Scenes.PressCard(shop.FrameCardsContainer, "frame_silver");
 
-            Assert.Equal("Buy frame", BuyDialog().TitleText.text);
-            Assert.Equal("Buy this frame for command points?", BuyDialog().DescriptionText.text);
-            Assert.Equal("frame_silver", BuyDialog().CustomItemImage.sprite.name);
-        }
-
-        private static BuyCustomItemDialog BuyDialog()
-        {
-            return (BuyCustomItemDialog)GameManager.Get().DialogManager.GetDialogFromPath(DialogsNames.BUILDER_DIALOGS_PATH, DialogsNames.BUY_CUSTOM_ITEM_DIALOG);
+            Assert.Equal("Buy frame", Scenes.BuyDialog().TitleText.text);
+            Assert.Equal("Buy this frame for command points?", Scenes.BuyDialog().DescriptionText.text);
+            Assert.Equal("frame_silver", Scenes.BuyDialog().CustomItemImage.sprite.name);
         }
 
         private static List<string> Cards(GameObject container)
