@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 
 namespace Game.Io.Weather
@@ -63,8 +64,7 @@ namespace Game.Io.Weather
 
 		protected short CountOptionalAttributesToSave()
 		{
-			short result = 0;
-			return result;
+			return 0;
 		}
 
 		protected void SaveOptionalAttributes(BinaryWriter writer)
@@ -117,15 +117,15 @@ namespace Game.Io.Weather
 
 		private static bool _registered;
 
-		public static System.Collections.Generic.Dictionary<long, IWeatherDatabaseReader> WeatherDatabaseReaders;
+		public static Dictionary<long, IWeatherDatabaseReader> WeatherDatabaseReaders;
 
-		public static System.Collections.Generic.Dictionary<long, IEntityWeatherBuffReader> EntityWeatherBuffReaders;
+		public static Dictionary<long, IEntityWeatherBuffReader> EntityWeatherBuffReaders;
 
 		static IomReaderUtils()
 		{
 			_registered = false;
-			WeatherDatabaseReaders = new System.Collections.Generic.Dictionary<long, IomReaderUtils.IWeatherDatabaseReader>();
-			EntityWeatherBuffReaders = new System.Collections.Generic.Dictionary<long, IomReaderUtils.IEntityWeatherBuffReader>();
+			WeatherDatabaseReaders = new Dictionary<long, IWeatherDatabaseReader>();
+			EntityWeatherBuffReaders = new Dictionary<long, IEntityWeatherBuffReader>();
 			RegisterReaders();
 		}
 
@@ -140,11 +140,11 @@ namespace Game.Io.Weather
 				// reading of stored data.
 				if (!EntityWeatherBuffReaders.ContainsKey(-8596539058624202147L))
 				{
-					EntityWeatherBuffReaders.Add(-8596539058624202147L, new IomReaderUtils.EntityWeatherBuffToEntityWeatherBuffReader());
+					EntityWeatherBuffReaders.Add(-8596539058624202147L, new EntityWeatherBuffToEntityWeatherBuffReader());
 				}
 				if (!WeatherDatabaseReaders.ContainsKey(1048604364355206161L))
 				{
-					WeatherDatabaseReaders.Add(1048604364355206161L, new IomReaderUtils.WeatherDatabaseToWeatherDatabaseReader());
+					WeatherDatabaseReaders.Add(1048604364355206161L, new WeatherDatabaseToWeatherDatabaseReader());
 				}
 			}
 		}
@@ -156,7 +156,7 @@ namespace Game.Io.Weather
 		/// Keyed by EntityId through EntityTypeComparer. Clone builds its dictionary with the same
 		/// comparer.
 		/// </summary>
-		public System.Collections.Generic.Dictionary<EntityType, EntityWeatherBuff> NightBuffs = new System.Collections.Generic.Dictionary<EntityType, EntityWeatherBuff>(default(EntityTypeComparer));
+		public Dictionary<EntityType, EntityWeatherBuff> NightBuffs = new Dictionary<EntityType, EntityWeatherBuff>(default(EntityTypeComparer));
 
 		public void Load(BinaryReader reader)
 		{
@@ -170,14 +170,14 @@ namespace Game.Io.Weather
 
 		protected void LoadRequiredAttributes(BinaryReader reader)
 		{
-			int num = reader.ReadInt32();
+			int count = reader.ReadInt32();
 			// Caps the element count read from the stream at 32768 before looping. A negative
 			// count passes this check and simply loads nothing.
-			if (num > 32768)
+			if (count > 32768)
 			{
-				throw new IoMonkey.ExcessiveArraySizeException(32768, num);
+				throw new IoMonkey.ExcessiveArraySizeException(32768, count);
 			}
-			for (int num2 = 0; num2 < num; num2++)
+			for (int i = 0; i < count; i++)
 			{
 				EntityWeatherBuff entityWeatherBuff = new EntityWeatherBuff();
 				entityWeatherBuff.Load(reader);
@@ -209,8 +209,7 @@ namespace Game.Io.Weather
 
 		protected short CountOptionalAttributesToSave()
 		{
-			short result = 0;
-			return result;
+			return 0;
 		}
 
 		protected void SaveOptionalAttributes(BinaryWriter writer)
@@ -220,16 +219,12 @@ namespace Game.Io.Weather
 		public object Clone()
 		{
 			WeatherDatabase weatherDatabase = new WeatherDatabase();
-			weatherDatabase.NightBuffs = new System.Collections.Generic.Dictionary<EntityType, EntityWeatherBuff>(default(EntityTypeComparer));
+			weatherDatabase.NightBuffs = new Dictionary<EntityType, EntityWeatherBuff>(default(EntityTypeComparer));
 			// Each buff is cloned, so the copy shares no buff instances with the source.
-			using (System.Collections.Generic.Dictionary<EntityType, EntityWeatherBuff>.Enumerator enumerator = NightBuffs.GetEnumerator())
+			foreach (KeyValuePair<EntityType, EntityWeatherBuff> current in NightBuffs)
 			{
-				while (enumerator.MoveNext())
-				{
-					System.Collections.Generic.KeyValuePair<EntityType, EntityWeatherBuff> current = enumerator.Current;
-					EntityWeatherBuff entityWeatherBuff = ((current.Value != null) ? ((EntityWeatherBuff)current.Value.Clone()) : null);
-					weatherDatabase.NightBuffs.Add(current.Key, entityWeatherBuff);
-				}
+				EntityWeatherBuff entityWeatherBuff = current.Value != null ? (EntityWeatherBuff)current.Value.Clone() : null;
+				weatherDatabase.NightBuffs.Add(current.Key, entityWeatherBuff);
 			}
 			return weatherDatabase;
 		}
