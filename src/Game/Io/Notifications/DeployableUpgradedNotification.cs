@@ -19,9 +19,9 @@ namespace Game.Io.Notifications
         {
             // The tag must equal the constant written in Save; any other value means the stream
             // holds another message type or is misaligned, and loading stops with IOException.
-            long alignment = reader.ReadInt64();
-            if (!(alignment == -2404217707454430507))
-                throw (new System.IO.IOException("Struct signiture mismatched"));
+            long structSign = reader.ReadInt64();
+            if (structSign != -2404217707454430507)
+                throw new IOException("Struct signiture mismatched");
             LoadInnerData(reader);
         }
 
@@ -64,8 +64,7 @@ namespace Game.Io.Notifications
         // Need to override when create new message
         protected override short CountOptionalAttributesToSave()
         {
-            short savedOptionalAttributesCount = base.CountOptionalAttributesToSave();
-            return savedOptionalAttributesCount;
+            return base.CountOptionalAttributesToSave();
         }
 
         protected override void SaveOptionalAttributes(BinaryWriter writer)

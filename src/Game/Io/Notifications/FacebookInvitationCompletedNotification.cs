@@ -20,11 +20,11 @@ namespace Game.Io.Notifications
 
         public override void Load(BinaryReader reader)
         {
-            long alignment = reader.ReadInt64();
+            long structSign = reader.ReadInt64();
             // A mismatch with the constant written in Save rejects the stream before any field is
             // read.
-            if (!(alignment == -8463406611749134948))
-                throw (new System.IO.IOException("Struct signiture mismatched"));
+            if (structSign != -8463406611749134948)
+                throw new IOException("Struct signiture mismatched");
             LoadInnerData(reader);
         }
 
@@ -67,8 +67,7 @@ namespace Game.Io.Notifications
         // Need to override when create new message
         protected override short CountOptionalAttributesToSave()
         {
-            short savedOptionalAttributesCount = base.CountOptionalAttributesToSave();
-            return savedOptionalAttributesCount;
+            return base.CountOptionalAttributesToSave();
         }
 
         protected override void SaveOptionalAttributes(BinaryWriter writer)

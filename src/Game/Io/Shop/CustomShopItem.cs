@@ -69,9 +69,7 @@ namespace Game.Io.Shop
         protected override short CountOptionalAttributesToSave()
         {
             // Don't forget to access the base class's counting method
-            short numSaveAttrs = base.CountOptionalAttributesToSave();
-
-            return numSaveAttrs;
+            return base.CountOptionalAttributesToSave();
         }
 
         protected override void SaveOptionalAttributes(System.IO.BinaryWriter writer)
