@@ -14,8 +14,7 @@ namespace Game.Logic
         private Vector3 _tmp = new Vector3(0.0f, 0.0f, 0.0f);
         private float _accelerationDistance = 1.0f;
         private float _decelerationDistance = 1.0f;
-        private float at = 1.0f;
-        private Vector3 up = new Vector3(0.0f, 1.0f, 0.0f);
+        private float _accelerationTime = 1.0f;
 
         public HelicopterBehaviors(UnitController controller, Io.Units.UnitType unitType) : base(controller, unitType)
         {
@@ -43,11 +42,11 @@ namespace Game.Logic
             _acceleration = _deceleration = 0.05f;
             SetBehaviorWeight(SteeringBehaviorType.Cohesion, 0.05f);
             SetBehaviorWeight(SteeringBehaviorType.Separation, 2.0f);
-            at = Speed / _acceleration;
+            _accelerationTime = Speed / _acceleration;
 
-            // With a=0.05 and Speed 10, at=200 and the distance is 0.05*10*200²/2 = 10000, used as
-            // the scale for the pitch ramp in Seek and Arrive.
-            _decelerationDistance = _accelerationDistance = _acceleration * Speed * at * at / 2.0f;
+            // With a=0.05 and Speed 10, the acceleration time is 200 and the distance is
+            // 0.05*10*200²/2 = 10000, used as the scale for the pitch ramp in Seek and Arrive.
+            _decelerationDistance = _accelerationDistance = _acceleration * Speed * _accelerationTime * _accelerationTime / 2.0f;
 
         }
 
@@ -105,8 +104,8 @@ namespace Game.Logic
         {
             _forward.Normalize();
             _newForward = _forward;
-            at = _currentSpeed / _acceleration;
-            _decelerationDistance = (_acceleration * Speed * at * at) / 2.0f;
+            _accelerationTime = _currentSpeed / _acceleration;
+            _decelerationDistance = (_acceleration * Speed * _accelerationTime * _accelerationTime) / 2.0f;
 
             // Floor keeps later divisions and the pitch ramp away from zero when the craft is
             // nearly still.
@@ -171,8 +170,8 @@ namespace Game.Logic
         {
             _forward.Normalize();
             _newForward = _forward;
-            at = _currentSpeed / _acceleration;
-            _decelerationDistance = (_acceleration * Speed * at * at) / 2.0f;
+            _accelerationTime = _currentSpeed / _acceleration;
+            _decelerationDistance = (_acceleration * Speed * _accelerationTime * _accelerationTime) / 2.0f;
 
             if (_decelerationDistance < 0.1f)
             {
@@ -231,14 +230,13 @@ namespace Game.Logic
                 return;
             }
 
-            float delta = 0;
             Vector3 tmpForward = _forward;
             tmpForward.y = 0.0f;
             tmpForward.Normalize();
 
             float angle = Base.Math.VectorUtils.FindAngle(desiredVelocity.x, desiredVelocity.z, tmpForward.x, tmpForward.z);
 
-            delta = Mathf.Sign(angle);
+            float turnSign = Mathf.Sign(angle);
             angle = Mathf.Abs(angle);
 
             float angleSpeed = AngularSpeed * _deltaTime;
@@ -248,12 +246,12 @@ namespace Game.Logic
                 angle = angleSpeed;
             }
 
-            Quaternion rot = Quaternion.AngleAxis(angle * delta, Vector3.up);
+            Quaternion rot = Quaternion.AngleAxis(angle * turnSign, Vector3.up);
             _tmp.Set(0.0f, 1.0f, 0.0f);
             _tmp += _force;
             // Limits tilt of the up vector to _maxPitch/53.7 radians, about 0.47 rad (27°) for the
             // default 25.
-            _tmp = Vector3.RotateTowards(up, _tmp, _maxPitch / 53.7f, 0.0f);
+            _tmp = Vector3.RotateTowards(Vector3.up, _tmp, _maxPitch / 53.7f, 0.0f);
             _newUp = Vector3.Lerp(_newUp, _tmp, 0.05f);
             _tmp = _forward;
             _tmp.y = 0.0f;
@@ -263,7 +261,7 @@ namespace Game.Logic
 
             // Bank angle scales with how much of this frame's turn budget is used; a full-rate
             // turn gives ±_maxPitch/2 (12.5°) about the forward axis, and no turn gives none.
-            rot = Quaternion.AngleAxis(-(angle * delta) / angleSpeed * _maxPitch / 2.0f, _forward);
+            rot = Quaternion.AngleAxis(-(angle * turnSign) / angleSpeed * _maxPitch / 2.0f, _forward);
             _tmp = rot * _newUp;
             _newUp = Vector3.Lerp(_newUp, _tmp, 0.15f);
             _orientationChanged = true;
@@ -286,7 +284,7 @@ namespace Game.Logic
             // Levels only when forward has a noticeable vertical part (|y| over about 0.14).
             if (_forward.y * _forward.y > 0.02f)
             {
-                _newUp = Vector3.Lerp(_newUp, up, 0.15f);
+                _newUp = Vector3.Lerp(_newUp, Vector3.up, 0.15f);
                 _tmp = _forward;
                 _tmp.y = 0.0f;
                 _forward = Vector3.Lerp(_forward, _tmp, 0.15f);
