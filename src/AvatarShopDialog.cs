@@ -153,10 +153,10 @@ public class AvatarShopDialog : MonoBehaviour
 
 	private void CreateFrameShopCard(CustomItem customItem)
 	{
-		GameObject avatarCard = FileManager.Instance.InstantiatePrefab (CardsNames.AVATAR_SHOP_CARD, FrameCardsContainer);
-		avatarCard.name = customItem.ImageName;
+		GameObject frameCard = FileManager.Instance.InstantiatePrefab (CardsNames.AVATAR_SHOP_CARD, FrameCardsContainer);
+		frameCard.name = customItem.ImageName;
 
-		AvatarShopCard avatarShopCard = avatarCard.transform.GetComponent<AvatarShopCard>();
+		AvatarShopCard avatarShopCard = frameCard.transform.GetComponent<AvatarShopCard>();
 		avatarShopCard.InitFrameCard (customItem);
 
 		//Adding event for the buttons
@@ -172,9 +172,9 @@ public class AvatarShopDialog : MonoBehaviour
 		//Load the buying dialog if the item is not bought yet
 		if (customItem.Price > 0 &&  CustomDatabaseManager.Instance.IsAvatarOwnedByPlayer(customItem.ItemID) == false)
 		{
-			BuyCustomItemDialog buySkilLDialog = (BuyCustomItemDialog)GameManager.Get ().DialogManager.GetDialogFromPath (DialogsNames.BUILDER_DIALOGS_PATH, DialogsNames.BUY_CUSTOM_ITEM_DIALOG);
-			buySkilLDialog.Initialize (CustomItemType.Avatar, customItem);
-			buySkilLDialog.Show ();
+			BuyCustomItemDialog buyDialog = (BuyCustomItemDialog)GameManager.Get ().DialogManager.GetDialogFromPath (DialogsNames.BUILDER_DIALOGS_PATH, DialogsNames.BUY_CUSTOM_ITEM_DIALOG);
+			buyDialog.Initialize (CustomItemType.Avatar, customItem);
+			buyDialog.Show ();
 		} 
 		else //Select the Avatar and refresh the resources
 		{
@@ -199,9 +199,9 @@ public class AvatarShopDialog : MonoBehaviour
 		//Load the buying dialog if the item is not bought yet
 		if (customItem.Price > 0 &&  CustomDatabaseManager.Instance.IsFrameOwnedByPlayer(customItem.ItemID) == false)
 		{
-			BuyCustomItemDialog buySkilLDialog = (BuyCustomItemDialog)GameManager.Get ().DialogManager.GetDialogFromPath (DialogsNames.BUILDER_DIALOGS_PATH, DialogsNames.BUY_CUSTOM_ITEM_DIALOG);
-			buySkilLDialog.Initialize (CustomItemType.Frame, customItem);
-			buySkilLDialog.Show ();
+			BuyCustomItemDialog buyDialog = (BuyCustomItemDialog)GameManager.Get ().DialogManager.GetDialogFromPath (DialogsNames.BUILDER_DIALOGS_PATH, DialogsNames.BUY_CUSTOM_ITEM_DIALOG);
+			buyDialog.Initialize (CustomItemType.Frame, customItem);
+			buyDialog.Show ();
 		} 
 		else //Select the Frame and refresh the resources
 		{

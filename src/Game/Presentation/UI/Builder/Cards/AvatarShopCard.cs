@@ -25,7 +25,7 @@ namespace Game.Presentation.UI.Builder.Cards
             _mItem = customItem;
             ItemType = CustomItemType.Avatar;
             _cardImage.sprite = CustomDatabaseManager.Instance.LoadAvatarSprite(customItem.ItemID);
-            InitAvatarCard(GetAvatarItemStatus());
+            InitButton(GetAvatarItemStatus());
         }
 
         public void InitFrameCard(Game.Io.Custom.CustomItem customItem)
@@ -33,11 +33,11 @@ namespace Game.Presentation.UI.Builder.Cards
             _mItem = customItem;
             ItemType = CustomItemType.Frame;
             _cardImage.sprite = CustomDatabaseManager.Instance.LoadFrameSprite(customItem.ItemID);
-            // Frames share the avatar button setup, and only the status lookup differs.
-            InitAvatarCard(GetFrameItemStatus());
+            // Frames share the button setup, and only the status lookup differs.
+            InitButton(GetFrameItemStatus());
         }
 
-        void InitAvatarCard(CustomShopItemStatus status)
+        void InitButton(CustomShopItemStatus status)
         {
             if (status == CustomShopItemStatus.Active)
             {
@@ -67,7 +67,7 @@ namespace Game.Presentation.UI.Builder.Cards
             // level-up.
             if (status != _mStatus)
             {   //reload
-                InitAvatarCard(status);
+                InitButton(status);
             }
             else
             {   //it was and still is
@@ -75,7 +75,7 @@ namespace Game.Presentation.UI.Builder.Cards
                 {
                     // A Buyable card is re-initialised even when its status is unchanged, so the
                     // price button is refreshed on every call, not only on a status change.
-                    InitAvatarCard(status);
+                    InitButton(status);
                 }
             }
         }
@@ -85,13 +85,13 @@ namespace Game.Presentation.UI.Builder.Cards
             var status = GetFrameItemStatus();
             if (status != _mStatus)
             {   //reload
-                InitAvatarCard(status);
+                InitButton(status);
             }
             else
             {   //it was and still is
                 if (status == CustomShopItemStatus.Buyable)
                 {
-                    InitAvatarCard(status);
+                    InitButton(status);
                 }
             }
         }
