@@ -11,6 +11,6 @@ namespace Game.Logic
         public int width;
         public int height;
         public bool obstacleArea;
-        public Game.Logic.SafeAreaType type;
+        public SafeAreaType type;
     }
 }

@@ -12,7 +12,7 @@ namespace Game.Logic.Managers
     /// </summary>
     struct StatusInformation
     {
-        public Logic.Entities.Controllers.Build.BuildingBuildController BuildingBuildController;
+        public BuildingBuildController BuildingBuildController;
         public Transform BuildingStatusTransform;
     }
 }

@@ -13,10 +13,10 @@ namespace Game.Presentation.UI.Components
     /// </summary>
     public class CustomItemShopButton : MonoBehaviour
     {
-        public UnityEngine.UI.Text CurrencyAmountText;
-        public UnityEngine.UI.Text CurrencyAmountTextOverlay;
-        public UnityEngine.UI.Image CurrencyIcon;
-        public UnityEngine.UI.Button _mButton;
+        public Text CurrencyAmountText;
+        public Text CurrencyAmountTextOverlay;
+        public Image CurrencyIcon;
+        public Button _mButton;
 
         private static Color _noCommodityColor = Color.red;
         private static Color _disabledColor = Color.gray;

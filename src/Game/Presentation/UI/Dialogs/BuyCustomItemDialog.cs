@@ -60,7 +60,7 @@ namespace Game.Presentation.UI.Dialogs {
       _completedSucess = true;
       CloseDialog (true);
         // The purchase request is sent only after the dialog has closed.
-        Game.Logic.Managers.GameManager.Get().BuilderManager.UserBaseManager.BuyCustomItem(_mItemType, _mCustomItem);
+        GameManager.Get().BuilderManager.UserBaseManager.BuyCustomItem(_mItemType, _mCustomItem);
     }
 
     #endregion
