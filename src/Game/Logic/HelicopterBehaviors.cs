@@ -9,9 +9,9 @@ namespace Game.Logic
     public class HelicopterBehaviors : SteeringBehaviors
     {
         private float _maxPitch = 25.0f;
-        private Vector3 _newForward = new Vector3(0.0f, 0.0f, 0.0f);
-        private Vector3 _newUp = new Vector3(0.0f, 1.0f, 0.0f);
-        private Vector3 _tmp = new Vector3(0.0f, 0.0f, 0.0f);
+        private Vector3 _newForward = Vector3.zero;
+        private Vector3 _newUp = Vector3.up;
+        private Vector3 _tmp = Vector3.zero;
         private float _accelerationDistance = 1.0f;
         private float _decelerationDistance = 1.0f;
         private float _accelerationTime = 1.0f;
@@ -247,7 +247,7 @@ namespace Game.Logic
             }
 
             Quaternion rot = Quaternion.AngleAxis(angle * turnSign, Vector3.up);
-            _tmp.Set(0.0f, 1.0f, 0.0f);
+            _tmp = Vector3.up;
             _tmp += _force;
             // Limits tilt of the up vector to _maxPitch/53.7 radians, about 0.47 rad (27°) for the
             // default 25.
